@@ -133,7 +133,7 @@ namespace CrossUpDesigner {
             for (int i = 0; i < NumberOfProfiles; i++)
             {
                 inputPriorities[i] = inputPriority_t.PRIORITY_HYBRID;
-                SOCDKinds[i] = SOCDKind_t.SOCD_CALRIRIX;
+                SOCDKinds[i] = SOCDKind_t.SOCD_HITBOX;
             }
 
             for (int i = 0; i < NumberOfProfiles; i++)

@@ -26,6 +26,11 @@ namespace CrossUpDesigner {
         /// </summary>
         public Boolean successfullyLoadedProfiles;
         public Process flasher;
+        /// <summary>
+        /// Null for a load. FormSaveProfiles sets it to the image that avrdude writes to the
+        /// EEPROM in place of the dump it reads.
+        /// </summary>
+        protected byte[] valuesToWrite;
 
         public FormLoadProfiles() {
             InitializeComponent();
@@ -182,8 +187,12 @@ namespace CrossUpDesigner {
                 }
                 avrdudeStartInfo.FileName = "avrdude.exe";
                 // -D stops avrdude from erasing flash. The EEPROM is dumped as raw binary to a
-                // name relative to the current directory, the same name read back below.
-                avrdudeStartInfo.Arguments = "-Cavrdude.conf -patmega2560 -P\"" + comPort.Replace("\"", "") + "\" -cavrispv2 -D -Ueeprom:r:downloadedcrossupvalues.bin:r";
+                // name relative to the current directory, the same name read back below. A save
+                // writes the EEPROM from a file there instead.
+                avrdudeStartInfo.Arguments = "-Cavrdude.conf -patmega2560 -P\"" + comPort.Replace("\"", "") + "\" -cavrispv2 -D -Ueeprom:" + (valuesToWrite == null ? "r:downloadedcrossupvalues.bin:r" : "w:uploadcrossupvalues.bin:r");
+                if (valuesToWrite != null) {
+                    File.WriteAllBytes("uploadcrossupvalues.bin", valuesToWrite);
+                }
                 avrdude.StartInfo = avrdudeStartInfo;
                 avrdude.Start();
 
@@ -210,6 +219,10 @@ namespace CrossUpDesigner {
                 MessageBox.Show("Could not open port to load Cross|Up values", "Error F06", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                 return;
             }
+            if (valuesToWrite != null) {
+                lblStatus.Text = "Successfully Wrote To Controller.";
+                return;
+            }
             try {
                 eepromcontents = File.ReadAllBytes("downloadedcrossupvalues.bin");
                 lblStatus.Text = "Successfully Read From Controller.";
@@ -231,7 +244,7 @@ namespace CrossUpDesigner {
 	private System.Windows.Forms.CheckBox cbxShowCmd;
 	private System.Windows.Forms.ComboBox comboBoxPortList;
 	private System.Windows.Forms.CheckBox checkBoxSpecifyPort;
-	private System.Windows.Forms.Button btnGetProfiles;
+	protected System.Windows.Forms.Button btnGetProfiles;
 	private System.Windows.Forms.Label lblStatus;
 	private System.Windows.Forms.Button btnExit;
 	protected override void Dispose(bool disposing)
