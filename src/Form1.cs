@@ -328,6 +328,14 @@ namespace CrossUpDesigner {
             // functions share images in both.
             for (int i = 0; i < NumberOfButtons; i++)
             {
+                // A new image repaints the transparent box and with it this panel, so a box that
+                // already shows this function in this label set keeps its image. Otherwise the
+                // panel repaints without end and the dialogs opened over it never paint.
+                string shown = buttonlist[i] + (cbxSwitchLayout.Checked ? " Switch" : "");
+                if (shown.Equals(buttonBoxList[i].Tag))
+                    continue;
+                buttonBoxList[i].Tag = shown;
+
                 if (cbxSwitchLayout.Checked == false)
                 {
                     switch (buttonlist[i])

@@ -48,6 +48,7 @@ namespace CrossUpDesigner.Tests {
                     failures.Add(e);
                 }
                 File.Delete(Settings);
+                Directory.Delete(folder, true);
             });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
@@ -60,13 +61,9 @@ namespace CrossUpDesigner.Tests {
             }
         }
 
-        /// <summary>
-        /// Shows the form without waiting for its messages: its panel repaints itself without end
-        /// (panelRemapper_Paint sets new box images, and the transparent boxes paint the panel), so
-        /// Application.DoEvents never returns. The dialogs' own loops and Refresh still run.
-        /// </summary>
         public static Form1 Show(Form1 form) {
             form.Show();
+            Application.DoEvents();
             return form;
         }
 
