@@ -37,6 +37,7 @@ namespace CrossUpDesigner.Tests {
                 Environment.CurrentDirectory = folder;
                 Environment.SetEnvironmentVariable("AVRDUDE_STUB_MEMORY", Path.Combine(folder, "memories"));
                 File.Delete(Settings);
+                FileDialogFolder(folder);
                 try {
                     Form1 form = Show(new Form1());
                     test(form);
@@ -49,16 +50,25 @@ namespace CrossUpDesigner.Tests {
                 }
                 File.Delete(Settings);
                 Directory.Delete(folder, true);
+                FileDialogFolder(Path.GetTempPath());
             });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            if (!thread.Join(TimeSpan.FromMinutes(2))) {
+            if (!thread.Join(TimeSpan.FromMinutes(1))) {
                 throw new TimeoutException("the UI thread hung");
             }
             if (failures.Count != 0) {
                 ExceptionDispatchInfo.Capture(failures[0]).Throw();
             }
+        }
+
+        /// <summary>
+        /// Mono's file dialogs open in the folder they last used and, when it is gone, show an
+        /// error over themselves; so the tests point them at a folder that is there.
+        /// </summary>
+        static void FileDialogFolder(string folder) {
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", folder });
         }
 
         public static Form1 Show(Form1 form) {
