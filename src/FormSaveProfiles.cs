@@ -9,7 +9,7 @@ namespace CrossUpDesigner {
     public class FormSaveProfiles : FormLoadProfiles {
         public FormSaveProfiles(byte[] eepromImage) {
             valuesToWrite = eepromImage;
-            btnGetProfiles.Text = "Save Values To Cross|Up";
+            btnGetProfiles.Text = "Save Values To Controller";
             Name = "FormSaveProfiles";
             Text = "FormSaveProfiles";
         }

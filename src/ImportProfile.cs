@@ -38,7 +38,7 @@ namespace CrossUpDesigner {
             }
             byte[] layout = File.ReadAllBytes(openFileDialog.FileName);
             if (layout.Length != 66) {
-                MessageBox.Show("This is not a Cross|Up layout file, a layout file holds exactly 66 bytes.", "Error I01", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                MessageBox.Show("This is not a layout file, a layout file holds exactly 66 bytes.", "Error I01", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                 return;
             }
             for (int i = 0; i < 16; i++) {

@@ -108,6 +108,20 @@ namespace CrossUpDesigner.Tests {
         }
 
         [Fact]
+        public void ClickingTheVersionLabelAnswersYesAndNo() {
+            Ui.Run(form => {
+                Label version = Ui.Get<Label>(form, "lblProgramVersion");
+                Ui.Answer("Secret Unlocked!", Ui.Press("Yes"));
+                Ui.Answer("Infinite Sadness Achieved", Ui.Press("OK"));
+                Ui.Raise(version, "OnClick", EventArgs.Empty);
+
+                Ui.Answer("Secret Unlocked!", Ui.Press("No"));
+                Ui.Answer("Ultimate power could have been yours but...", Ui.Press("OK"));
+                Ui.Raise(version, "OnClick", EventArgs.Empty);
+            });
+        }
+
+        [Fact]
         public void ClosingKeepsTheLayoutsForTheNextStart() {
             Ui.Run(form => {
                 Binds(form)[3, 7] = btnFunctions_t.PRESS_SMASHRESET;
