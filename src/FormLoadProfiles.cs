@@ -144,6 +144,9 @@ namespace CrossUpDesigner {
             String comPort = "";
             String newPCBPort = "";
             NewPCBProgram();
+            if (!COMPortsFound) {
+                return;
+            }
             try {
                 CurrentCOMPorts.Clear();
                 String[] allPorts = SerialPort.GetPortNames();
@@ -167,7 +170,7 @@ namespace CrossUpDesigner {
                         comPort = newPCBPort;
                         isGen2PCB = true;
                     } else {
-                        comPort = comboBoxPortList.SelectedItem.ToString();
+                        comPort = comboBoxPortList.SelectedIndex != -1 ? comboBoxPortList.SelectedItem.ToString() : CurrentCOMPorts.ElementAt(0);
                     }
                 } else {
                     if (newPCBPort != "") {
@@ -176,9 +179,6 @@ namespace CrossUpDesigner {
                     } else {
                         comPort = CurrentCOMPorts.ElementAt(0);
                     }
-                }
-                if (!COMPortsFound) {
-                    return;
                 }
                 Process avrdude = new Process();
                 ProcessStartInfo avrdudeStartInfo = new ProcessStartInfo();
@@ -197,15 +197,15 @@ namespace CrossUpDesigner {
                 avrdude.Start();
 
                 // This comes after avrdude.Start, so avrdude is already launched when DTR and RTS
-                // are raised. An IOException is only logged, while any other exception reaches the
-                // outer handler and ends the load.
+                // are raised. A port that cannot be opened, or that avrdude already holds, is only
+                // logged.
                 SerialPort sp = new SerialPort(comPort, 115200, Parity.None, 8, StopBits.One);
                 try {
                     sp.Open();
                     sp.DtrEnable = true;
                     sp.RtsEnable = true;
                     sp.Close();
-                } catch (System.IO.IOException excep) {
+                } catch (Exception excep) {
                     Console.WriteLine("Could not open port to load Cross|Up values", "Error F04", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 // Spins on the UI thread until avrdude exits, so the dialog stays unresponsive
@@ -214,6 +214,11 @@ namespace CrossUpDesigner {
                 // Only a board that reappeared on a new port is sent back to USB mode.
                 if (isGen2PCB && comPort != "") {
                     NewPCBUSB(comPort);
+                }
+                // A failed run can leave an earlier run's dump behind, so it ends like a port that
+                // cannot be opened.
+                if (avrdude.ExitCode != 0) {
+                    throw new IOException("avrdude exited with code " + avrdude.ExitCode);
                 }
             } catch (Exception excep) {
                 MessageBox.Show("Could not open port to load Cross|Up values", "Error F06", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
@@ -233,7 +238,9 @@ namespace CrossUpDesigner {
         }
 
         private void comboBoxPortList_Leave(Object sender, EventArgs e) {
-            comboBoxPortList.Items.Add(comboBoxPortList.Text);
+            if (comboBoxPortList.Text != "" && !comboBoxPortList.Items.Contains(comboBoxPortList.Text)) {
+                comboBoxPortList.Items.Add(comboBoxPortList.Text);
+            }
         }
 
         private void btnExit_Click(Object sender, EventArgs e) {

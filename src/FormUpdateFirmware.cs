@@ -91,7 +91,8 @@ namespace CrossUpDesigner
 
         private void comboBoxPortList_Leave(object sender, EventArgs e)
         {
-            comboBoxPortList.Items.Add(comboBoxPortList.Text);
+            if (comboBoxPortList.Text != "" && !comboBoxPortList.Items.Contains(comboBoxPortList.Text))
+                comboBoxPortList.Items.Add(comboBoxPortList.Text);
         }
 
         private void clbxIgnoredPorts_ItemCheck(object sender, ItemCheckEventArgs e)
@@ -156,7 +157,7 @@ namespace CrossUpDesigner
                             isGen2PCB = true;
                         }
                         else
-                            comPort = comboBoxPortList.SelectedItem.ToString();
+                            comPort = comboBoxPortList.SelectedIndex != -1 ? comboBoxPortList.SelectedItem.ToString() : CurrentCOMPorts.ElementAt(0);
                     }
                     else
                     {
@@ -206,7 +207,9 @@ namespace CrossUpDesigner
                         // Spins on the UI thread until the utility exits, and the window does not
                         // respond meanwhile.
                         while (!flasher.HasExited) { }
-
+                        // A failed write ends like any other failure, never as a success.
+                        if (flasher.ExitCode != 0)
+                            throw new Exception("avrdude exited with code " + flasher.ExitCode);
 
                         // Gen2 boards get a second stage that flashes the atmega16u2 over avr109
                         // at 57600 baud on the same port. Afterwards NewPCBUSB runs.
@@ -229,6 +232,8 @@ namespace CrossUpDesigner
                             if (cbxWriteDelays.Checked)
                                 Thread.Sleep(Convert.ToInt32(nudWriteDelay.Value));
                             while (!flasher.HasExited) { }
+                            if (flasher.ExitCode != 0)
+                                throw new Exception("avrdude2 exited with code " + flasher.ExitCode);
                             NewPCBUSB(comPort);
                         }
 

@@ -43,8 +43,9 @@ namespace CrossUpDesigner.Tests {
             }
         }
 
-        static void Load(Form1 form) {
+        static void Load(Form1 form, bool specifyPort = false) {
             Ui.Answer("FormLoadProfiles", dialog => {
+                Ui.Get<CheckBox>(dialog, "checkBoxSpecifyPort").Checked = specifyPort;
                 Ui.Click(dialog, "btnGetProfiles");
                 Assert.Equal("Successfully Read From Controller.", Ui.Get<Label>(dialog, "lblStatus").Text);
                 Ui.Click(dialog, "btnExit");
@@ -103,14 +104,20 @@ namespace CrossUpDesigner.Tests {
             });
         }
 
-        [Fact]
-        public void InitializeWritesTheDefaultsThatTheNextLoadReads() {
+        /// <summary>
+        /// With the port box ticked and no port chosen, both dialogs use the first port.
+        /// </summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void InitializeWritesTheDefaultsThatTheNextLoadReads(bool specifyPort) {
             Ui.Run(form => {
                 byte[] image = Image("CROSS|UP v002   ");
                 File.WriteAllBytes("crossup20190919.bin", new byte[] { 1, 2, 3 });
                 File.WriteAllBytes("crossupNVRAM20190919.bin", image);
                 Ui.Answer("FormUpdateFirmware", dialog => {
                     Ui.Get<NumericUpDown>(dialog, "nudWriteDelay").Value = 10;
+                    Ui.Get<CheckBox>(dialog, "checkBoxSpecifyPort").Checked = specifyPort;
                     Ui.Click(dialog, "btnFlashR3");
                     Assert.Equal("Successfully Initialized Cross|Up to v1.05", Ui.Get<Label>(dialog, "lblStatus").Text);
                     Ui.Click(dialog, "btnExit");
@@ -119,8 +126,41 @@ namespace CrossUpDesigner.Tests {
                 Ui.Answer("Important Note", Ui.Press("OK"));
                 Ui.Click(form, "btnUpdateFirmware");
 
-                Load(form);
+                Load(form, specifyPort);
                 AssertHolds(form, image);
+            });
+        }
+
+        /// <summary>
+        /// The flasher fails on a port that is not there and on missing images: an earlier run's
+        /// dump is not loaded, and neither dialog reports success.
+        /// </summary>
+        [Fact]
+        public void AFailedFlasherRunIsReportedAsAFailure() {
+            Ui.Run(form => {
+                File.WriteAllBytes("downloadedcrossupvalues.bin", Image("CROSS|UP v002   "));
+                Ui.Answer("FormLoadProfiles", dialog => {
+                    Ui.Get<CheckBox>(dialog, "checkBoxSpecifyPort").Checked = true;
+                    ComboBox ports = Ui.Get<ComboBox>(dialog, "comboBoxPortList");
+                    ports.Text = "/dev/ttyS9";
+                    Ui.Raise(ports, "OnLeave", EventArgs.Empty);
+                    ports.SelectedIndex = ports.Items.IndexOf("/dev/ttyS9");
+                    Ui.Answer("Error F06", Ui.Press("OK"));
+                    Ui.Click(dialog, "btnGetProfiles");
+                    Assert.Equal("", Ui.Get<Label>(dialog, "lblStatus").Text);
+                    Ui.Click(dialog, "btnExit");
+                });
+                Ui.Click(form, "btnGetLayouts");
+                Assert.Equal("Default", Ui.Get<string[]>(form, "profileTitles")[1]);
+
+                Ui.Answer("FormUpdateFirmware", dialog => {
+                    Ui.Get<NumericUpDown>(dialog, "nudWriteDelay").Value = 10;
+                    Ui.Click(dialog, "btnFlashR3");
+                    Assert.Equal("Could not initialize Cross|Up.", Ui.Get<Label>(dialog, "lblStatus").Text);
+                    Ui.Click(dialog, "btnExit");
+                });
+                Ui.Answer("Reinitialize Cross|Up", Ui.Press("OK"));
+                Ui.Click(form, "btnUpdateFirmware");
             });
         }
     }
