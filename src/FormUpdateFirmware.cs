@@ -67,15 +67,14 @@ namespace CrossUpDesigner
                 String[] CurrentPorts = SerialPort.GetPortNames();
                 for(int i = 0; i < CurrentPorts.Length; i++)
                 {
-                    // True here means the port is checked in the ignore list, so it is kept out of
-                    // the combo box.
-                    bool PortCanBeUsed = false;
+                    // A port checked in the ignore list is kept out of the combo box.
+                    bool isIgnoredPort = false;
                     foreach(var entry in clbxIgnoredPorts.CheckedItems)
                     {
                         if (entry.ToString().Equals(CurrentPorts[i]))
-                            PortCanBeUsed = true;
+                            isIgnoredPort = true;
                     }
-                    if (!PortCanBeUsed)
+                    if (!isIgnoredPort)
                         comboBoxPortList.Items.Add(CurrentPorts[i]);
                 }
                 comboBoxPortList.DroppedDown = true;
@@ -129,7 +128,7 @@ namespace CrossUpDesigner
                 if (cbxWriteDelays.Checked)
                     Thread.Sleep(Convert.ToInt32(nudWriteDelay.Value));
                 string comPort = "";
-                string fantomPort = "";
+                string newPCBPort = "";
                 try
                 {
                     CurrentCOMPorts.Clear();
@@ -145,15 +144,15 @@ namespace CrossUpDesigner
                             CurrentCOMPorts.Add(s);
                     }
                     // Example: before {COM3}, after {COM3, COM5} gives COM5. With no new port or
-                    // more than one, fantomPort stays empty.
+                    // more than one, newPCBPort stays empty.
                     var NewPorts = CurrentCOMPorts.Except(PreprogramCOMPorts).ToList();
                     if (NewPorts.Count == 1)
-                        fantomPort = NewPorts.ElementAt(0);
+                        newPCBPort = NewPorts.ElementAt(0);
                     if (checkBoxSpecifyPort.Checked)
                     {
-                        if (fantomPort != "")
+                        if (newPCBPort != "")
                         {
-                            comPort = fantomPort;
+                            comPort = newPCBPort;
                             isGen2PCB = true;
                         }
                         else
@@ -161,9 +160,9 @@ namespace CrossUpDesigner
                     }
                     else
                     {
-                        if (fantomPort != "")
+                        if (newPCBPort != "")
                         {
-                            comPort = fantomPort;
+                            comPort = newPCBPort;
                             isGen2PCB = true;
                         }
                         else
@@ -181,7 +180,7 @@ namespace CrossUpDesigner
                             startInfo.FileName = "avrdude.exe";
                             startInfo.Arguments = "-Cavrdude.conf -patmega2560 -P" + QuoteArgument(comPort) + " -cavrispv2 -D -Uflash:w:crossup20190919.bin:r -Ueeprom:w:crossupNVRAM20190919.bin:r";
                         }
-                        else if (isGen2PCB)
+                        else
                         {
                             startInfo.FileName = "avrdude2.exe";
                             startInfo.Arguments = "-Cavrdude2.conf -patmega2560 -P" + QuoteArgument(comPort) + " -cwiring -D -Uflash:w:crossup20190919.bin:r -Ueeprom:w:crossupNVRAM20190919.bin:r";
