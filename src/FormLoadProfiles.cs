@@ -55,10 +55,7 @@ namespace CrossUpDesigner {
                 comboBoxPortList.Enabled = true;
                 String[] allPorts = SerialPort.GetPortNames();
                 for (Int32 i = 0; i < allPorts.Length; i++) {
-                    Boolean alreadyListed = false;
-                    if (!alreadyListed) {
-                        comboBoxPortList.Items.Add(allPorts[i]);
-                    }
+                    comboBoxPortList.Items.Add(allPorts[i]);
                 }
                 cbxShowCmd.Checked = true;
                 comboBoxPortList.DroppedDown = true;
@@ -79,10 +76,7 @@ namespace CrossUpDesigner {
             PreprogramCOMPorts.Clear();
             String[] allPorts = SerialPort.GetPortNames();
             foreach (String portName in allPorts) {
-                Boolean exempted = false;
-                if (!exempted) {
-                    PreprogramCOMPorts.Add(portName);
-                }
+                PreprogramCOMPorts.Add(portName);
             }
             try {
                 if (checkBoxSpecifyPort.Checked && PreprogramCOMPorts.Count != 0 && comboBoxPortList.SelectedIndex != -1) {
@@ -108,11 +102,11 @@ namespace CrossUpDesigner {
                     Thread.Sleep(1);
                     sp.Close();
                     Thread.Sleep(1000);
-                } catch (System.IO.IOException excep) {
+                } catch (System.IO.IOException) {
                     // An IOException here is only logged, and the load still goes ahead.
                     Console.WriteLine("Could not open port.", "Error F01", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-            } catch (Exception e) {
+            } catch (Exception) {
                 MessageBox.Show("Could not set Cross|Up into programming mode, please power cycle your Smash Box", "Error F02", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
             }
         }
@@ -131,7 +125,7 @@ namespace CrossUpDesigner {
                 flasherStartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 flasher.StartInfo = flasherStartInfo;
                 flasher.Start();
-            } catch (Exception e) {
+            } catch (Exception) {
                 MessageBox.Show("Could not set Cross|Up back to USB mode, try specifying its current COM port and clicking the 'Set To USB Mode' button in the Designer Options tab", "Error F05", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                 return;
             }
@@ -150,12 +144,8 @@ namespace CrossUpDesigner {
             try {
                 CurrentCOMPorts.Clear();
                 String[] allPorts = SerialPort.GetPortNames();
-                Boolean exempted;
                 foreach (String portName in allPorts) {
-                    exempted = false;
-                    if (!exempted) {
-                        CurrentCOMPorts.Add(portName);
-                    }
+                    CurrentCOMPorts.Add(portName);
                 }
                 // Exactly one port that was absent before the reset marks the board in programming
                 // mode under a new name. None or several leaves newPCBPort empty, and the selected
@@ -205,7 +195,7 @@ namespace CrossUpDesigner {
                     sp.DtrEnable = true;
                     sp.RtsEnable = true;
                     sp.Close();
-                } catch (Exception excep) {
+                } catch (Exception) {
                     Console.WriteLine("Could not open port to load Cross|Up values", "Error F04", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 // Spins on the UI thread until avrdude exits, so the dialog stays unresponsive
@@ -220,7 +210,7 @@ namespace CrossUpDesigner {
                 if (avrdude.ExitCode != 0) {
                     throw new IOException("avrdude exited with code " + avrdude.ExitCode);
                 }
-            } catch (Exception excep) {
+            } catch (Exception) {
                 MessageBox.Show("Could not open port to load Cross|Up values", "Error F06", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                 return;
             }
@@ -232,7 +222,7 @@ namespace CrossUpDesigner {
                 eepromcontents = File.ReadAllBytes("downloadedcrossupvalues.bin");
                 lblStatus.Text = "Successfully Read From Controller.";
                 successfullyLoadedProfiles = true;
-            } catch (Exception ex) {
+            } catch (Exception) {
                 MessageBox.Show("Could not find set Cross|Up values in Designer, check your Windows Administrative permissions.", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
             }
         }
