@@ -677,7 +677,7 @@ namespace CrossUpDesigner {
             List<byte> outBuffer = new List<byte>();
 
             // Exactly 16 ASCII bytes. Changing the string also breaks the check in btnGetLayouts.
-            outBuffer.AddRange(Encoding.ASCII.GetBytes("CROSS|UP v002   ".ToCharArray())); //VERSION
+            outBuffer.AddRange(Encoding.ASCII.GetBytes("CROSS|UP v002   ")); //VERSION
             // 16 zero bytes bring the header to 32, where the bindings start.
             for (int i = 0; i < 16; i++)
             {
@@ -713,9 +713,8 @@ namespace CrossUpDesigner {
                 outBuffer.AddRange(Encoding.ASCII.GetBytes(profileTitles[i]));
                 for (int j = 0; j < TITLE_MAX_SIZE - profileTitles[i].Length; j++)
                 {
-                    // Pads with the byte value 32, which ASCII reads as a space. A 7-letter
-                    // "Default" gets 25 of them.
-                    outBuffer.Add(TITLE_MAX_SIZE);
+                    // Pads with spaces. A 7-letter "Default" gets 25 of them.
+                    outBuffer.Add((byte)' ');
                 }
             }
 
@@ -869,7 +868,7 @@ namespace CrossUpDesigner {
                 for (int j = 0; j < length; j++)
                 {
                     // Pads with spaces, matching the padding of the controller image.
-                    settingsStream.WriteByte(Encoding.ASCII.GetBytes(" ")[0]);
+                    settingsStream.WriteByte((byte)' ');
                 }
             }
 
